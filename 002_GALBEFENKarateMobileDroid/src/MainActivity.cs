@@ -13,7 +13,7 @@ namespace GALBEFEN.Karate.Mobile.Droid
     /// Orientation and screen-size changes are handled in place, so rotating does not recreate the
     /// activity and rerun OnCreate.
     /// </summary>
-    [Activity (Label = "MainActivity", Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
+    [Activity (Label = "MainActivity", MainLauncher = true, Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity, ISoundService, IOrientationService
     {
         public static MainActivity Instance { get; private set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using GALBEFEN.Karate.Mobile.Members.Views;
 using GALBEFEN.Karate.Mobile.ReferenceMaterial.ViewModels;
 using GALBEFEN.Karate.Mobile.ReferenceMaterial.Views;
 using GALBEFEN.Karate.Mobile.Services;
@@ -54,6 +55,9 @@ namespace GALBEFEN.Karate.Mobile.Home.ViewModels
                     break;
                 case "ScoreKeeper":
                     this.OnNavigationRequested?.Invoke(new ScoreCardPage());
+                    break;
+                case "Members":
+                    this.OnNavigationRequested?.Invoke(new MembersPage());
                     break;
             }
         }

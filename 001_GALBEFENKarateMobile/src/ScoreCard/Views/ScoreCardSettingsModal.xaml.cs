@@ -27,6 +27,20 @@ namespace GALBEFEN.Karate.Mobile.ScoreCard.Views
             // Settings edit a copy, so cancelling or declining leaves the running bout untouched.
             _settings = new ScoreCardSettings(vm.TimerRestoreValue, vm.AtoshiBaraku, vm.AutomaticAnnounce, vm.SoundEnabled, vm.ContendersInverted, vm.MaxScore, vm.MaxDefecit);
             BindingContext = _settings;
+            var lengths = new[] { _30_SEC, _1_MIN, _1_MIN_30_SEC, _2_MIN, _2_MIN_30_SEC, _3_MIN, _CUSTOM };
+            LengthPicker.ItemsSource = lengths;
+            LengthPicker.SelectedItem = Array.IndexOf(lengths, _settings.BoutLength) < 0 ? _CUSTOM : _settings.BoutLength;
+        }
+
+        void OnLengthPicked(object sender, EventArgs args)
+        {
+            // Custom shows the m:ss entry instead of taking a length.
+            var length = (string)LengthPicker.SelectedItem;
+            CustomLength.IsVisible = length == _CUSTOM;
+            if (!CustomLength.IsVisible)
+            {
+                _settings.BoutLength = length;
+            }
         }
 
         async void OnSave(object sender, EventArgs args)
@@ -42,9 +56,6 @@ namespace GALBEFEN.Karate.Mobile.ScoreCard.Views
 
             if (promptRes)
             {
-                // Reset runs before the new values are copied, so the new limits apply only to the
-                // fresh bout.
-                _vm.Reset();
                 _vm.TimerRestoreValue = _settings.TimerRestoreValue;
                 _vm.AtoshiBaraku = _settings.AtoshiBaraku;
                 _vm.SoundEnabled = _settings.SoundEnabled;
@@ -54,6 +65,8 @@ namespace GALBEFEN.Karate.Mobile.ScoreCard.Views
                 _vm.ContendersInverted = _settings.ContendersSwitched;
                 _vm.MaxDefecit = _settings.MaxDefecit;
                 _vm.MaxScore = _settings.MaxScore;
+                // Reset runs after the new values are copied, so the fresh bout starts with them.
+                _vm.Reset();
                 // The modal closes only after confirming; declining leaves it open with the edits
                 // kept.
                 await Navigation.PopModalAsync();
