@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using GALBEFEN.Karate.Mobile.Droid;
+using GALBEFEN.Karate.Mobile.Shared.Controls;
 using Xamarin.Forms;
 using Xunit;
 
@@ -51,6 +52,14 @@ namespace GALBEFEN.Karate.Mobile.Tests
         public static void Tap(View view)
         {
             view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
+        }
+
+        /// <summary>
+        /// Taps the IconLabel that shows this glyph.
+        /// </summary>
+        public static void TapIcon(Element root, FontIconType icon)
+        {
+            Tap(Find<IconLabel>(root, label => label.FontIcon == icon));
         }
 
         public static void WaitUntil(Func<bool> condition, double seconds = 3)

@@ -164,14 +164,14 @@ namespace GALBEFEN.Karate.Mobile.Tests
             var activity = (MainActivity)Android.App.Application.Context;
             Assert.Equal(ScreenOrientation.Landscape, activity.RequestedOrientation);
 
-            Phone.Tap(Phone.Find<Label>(_page, l => l.Text == ((char)FontIconType.FACog).ToString()));
+            Phone.TapIcon(_page, FontIconType.FACog);
             Assert.IsType<ScoreCardSettingsModal>(Phone.Screen);
             Assert.Equal(ScreenOrientation.Landscape, activity.RequestedOrientation);
             Phone.Find<Button>(Phone.Screen, b => b.Text == "Cancel").SendClicked();
             Phone.WaitUntil(() => Phone.Screen == _page);
             Assert.Equal(ScreenOrientation.Landscape, activity.RequestedOrientation);
 
-            Phone.Tap(Phone.Find<Label>(_page, l => l.Text == ((char)FontIconType.FAArrowLeft).ToString()));
+            Phone.TapIcon(_page, FontIconType.FAArrowLeft);
             Assert.Equal(ScreenOrientation.Unspecified, activity.RequestedOrientation);
         }
     }

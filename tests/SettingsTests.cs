@@ -19,7 +19,7 @@ namespace GALBEFEN.Karate.Mobile.Tests
             var page = Phone.Open("Score Keeper");
             _card = (ScoreCardViewModel)page.BindingContext;
             Phone.Find<Button>(page, b => b.Text == "Yuko" && b.BindingContext == _card.Aka).SendClicked();
-            Phone.Tap(Phone.Find<Label>(page, l => l.Text == ((char)FontIconType.FACog).ToString()));
+            Phone.TapIcon(page, FontIconType.FACog);
             _modal = (ScoreCardSettingsModal)Phone.Screen;
         }
 
