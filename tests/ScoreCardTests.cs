@@ -144,6 +144,7 @@ namespace GALBEFEN.Karate.Mobile.Tests
             Phone.WaitUntil(() => Android.Media.MediaPlayer.Played.Contains(Resource.Raw.keikoku_sound), 1.8);
             Phone.Tap(ClockLabel);
             Assert.Equal("0:15", _card.Clock);
+            Assert.Equal(0, Android.Media.MediaPlayer.Unreleased);
         }
 
         [Theory]
@@ -156,6 +157,7 @@ namespace GALBEFEN.Karate.Mobile.Tests
             RunOut();
             Assert.Equal("0:00", _card.Clock);
             Assert.Equal(soundEnabled ? new object[] { Resource.Raw.gong_sound } : new object[0], Android.Media.MediaPlayer.Played.ToArray());
+            Assert.Equal(0, Android.Media.MediaPlayer.Unreleased);
         }
 
         [Fact]

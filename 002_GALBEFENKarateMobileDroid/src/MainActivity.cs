@@ -20,11 +20,13 @@ namespace GALBEFEN.Karate.Mobile.Droid
 
         public void AtoshiBaraku() {
             var player = MediaPlayer.Create(Android.App.Application.Context, Resource.Raw.keikoku_sound);
+            player.Completion += (sender, e) => player.Release();
             player.Start();
         }
 
         public void BoutEnded() {
             var player = MediaPlayer.Create(Android.App.Application.Context, Resource.Raw.gong_sound);
+            player.Completion += (sender, e) => player.Release();
             player.Start();
         }
 

@@ -1,6 +1,7 @@
 // Plain stand-in for Mono.Android and the Android device (no Android workload or device exists here):
 // only what the app's Android head calls. Nothing is drawn or heard: each sound started is recorded in
-// MediaPlayer.Played. Activity.Launch does Android's part of starting the app.
+// MediaPlayer.Played, and players not yet released are counted in MediaPlayer.Unreleased.
+// Activity.Launch does Android's part of starting the app.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -119,21 +120,39 @@ namespace Android.Media
 {
     public class MediaPlayer
     {
+        private static int _unreleased;
         private int _resourceId;
 
         /// <summary>
-        /// Every sound started on the device, in order: a raw resource id, or a View's SoundEffects.
+        /// Every sound played out on the device, in order: a raw resource id, or a View's SoundEffects.
         /// </summary>
         public static ConcurrentQueue<object> Played { get; } = new ConcurrentQueue<object>();
 
+        /// <summary>
+        /// Players created and not yet released, each holding native audio resources on a device.
+        /// </summary>
+        public static int Unreleased => _unreleased;
+
+        public event EventHandler Completion;
+
         public static MediaPlayer Create(Context context, int resourceId)
         {
+            System.Threading.Interlocked.Increment(ref _unreleased);
             return new MediaPlayer { _resourceId = resourceId };
         }
 
+        /// <summary>
+        /// The stand-in's sounds have no length: the sound completes at once and is then recorded.
+        /// </summary>
         public void Start()
         {
+            Completion?.Invoke(this, EventArgs.Empty);
             Played.Enqueue(_resourceId);
+        }
+
+        public void Release()
+        {
+            System.Threading.Interlocked.Decrement(ref _unreleased);
         }
     }
 }
