@@ -15,7 +15,7 @@ namespace GALBEFEN.Karate.Mobile.Shared.Controls
                     typeof(IconLabel),
                     null,
                     BindingMode.OneWay, null,
-                    new BindableProperty.BindingPropertyChangedDelegate(HandleFontIconChanged)
+                    HandleFontIconChanged
                     );
 
         public FontIconType? FontIcon
@@ -42,8 +42,7 @@ namespace GALBEFEN.Karate.Mobile.Shared.Controls
             // loop there.
             if (oldValue != newValue && newValue is FontIconType)
             {
-                FontIconType fontIcon = (FontIconType)newValue;
-                ((IconLabel)bindable).FontIcon = fontIcon;
+                ((IconLabel)bindable).FontIcon = (FontIconType)newValue;
             }
         }
     }
